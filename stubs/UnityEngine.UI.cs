@@ -1,0 +1,5 @@
+// Stands in for the Unity engine's UI.
+namespace UnityEngine.UI;
+
+public class Text : Component { public string text; }
+public class Image : Component { public Sprite sprite; }
