@@ -4,11 +4,11 @@ using UnityEngine.SceneManagement;
 public class SceneCtrl : MonoBehaviour
 {
     /// <summary>
-    /// str must name a scene included in the build.
+    /// sceneName must name a scene included in the build.
     /// </summary>
-    public void loadSecen(string str)
+    public void loadSecen(string sceneName)
     {
-        SceneManager.LoadScene(str);
+        SceneManager.LoadScene(sceneName);
     }
     public void quitApp()
     {
