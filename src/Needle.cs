@@ -21,13 +21,13 @@ public class Needle : MonoBehaviour
             GameManager.instance.showEnding();
         }
     }
-    private void OnTriggerEnter2D(Collider2D collision)
+    private void OnTriggerEnter2D(Collider2D other)
     {
-        if (collision.tag == "target")
+        if (other.tag == "target")
         {
             rb.velocity = Vector2.zero;
             // Parenting makes the stuck needle rotate with the target.
-            transform.parent = collision.transform;
+            transform.parent = other.transform;
             GameManager.instance.showScore();
             // Requires the second child to carry an Animator with a fade trigger.
             this.gameObject.transform.GetChild(1).GetComponent<Animator>().SetTrigger("fade");
