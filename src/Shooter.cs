@@ -14,9 +14,9 @@ public class Shooter : MonoBehaviour
         // A time scale of 0 means the ending is showing, so clicks then fire no needle.
         if(Input.GetMouseButtonDown(0)&&Time.timeScale!=0)
         {
-            GameObject obj = Instantiate(needlePrefab,transform.position,Quaternion.identity);
+            GameObject needle = Instantiate(needlePrefab,transform.position,Quaternion.identity);
             player.PlayOneShot(shootClip);
-            obj.GetComponent<Rigidbody2D>().velocity = Vector2.up*up;
+            needle.GetComponent<Rigidbody2D>().velocity = Vector2.up*up;
 
         }
     }
